@@ -84,7 +84,7 @@ public class ColorManager : MonoBehaviour {
                 BackroundCubes.color = orange;
                 break;
                 case 3:
-                BackroundCubes.color = white;
+                BackroundCubes.color = yellow;
                 break;
                 case 4:
                 BackroundCubes.color = blue;
