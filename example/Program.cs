@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// Does the engine's part: saves the menu's codes, loads scenes 0-2, then presses the colour buttons.
+/// Does the engine's part: saves the codes, loads scenes 0-2, presses the colour buttons.
 /// </summary>
 public static class Program {
 
@@ -28,8 +28,7 @@ public static class Program {
     }
 
     /// <summary>
-    /// Drops the old scene's objects that were not kept, creates this scene's ColorManager with the
-    /// shared materials, then sends OnLevelWasLoaded to every live object.
+    /// Drops what was not kept, adds this scene's ColorManager, sends OnLevelWasLoaded to all.
     /// </summary>
     public static void LoadScene(int level, Material obstacles, Material background, Material finish) {
         Object.UnloadScene();

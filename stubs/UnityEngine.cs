@@ -1,5 +1,4 @@
-// A plain stand-in for the Unity engine: only what src/ and example/ call. Nothing is drawn;
-// objects, messages and saved ints live in memory.
+// A plain stand-in for the Unity engine: only what src/ and example/ call, all in memory.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -56,12 +55,12 @@ namespace UnityEngine {
     public class Object {
 
         /// <summary>
-        /// The GameObjects of the loaded scene and those kept from earlier ones.
+        /// The loaded scene's GameObjects and the kept ones.
         /// </summary>
         internal static List<GameObject> live = new List<GameObject>();
 
         /// <summary>
-        /// At once: the GameObject gets no more messages and is not found any more.
+        /// At once: no more messages, not found any more.
         /// </summary>
         public static void Destroy(Object obj) {
             live.Remove(obj as GameObject);
@@ -75,9 +74,6 @@ namespace UnityEngine {
             return live.SelectMany(g => g.behaviours.Prepend<Object>(g)).OfType<T>().ToArray();
         }
 
-        /// <summary>
-        /// Drops the old scene's GameObjects that were not kept.
-        /// </summary>
         internal static void UnloadScene() {
             live.RemoveAll(g => !g.kept);
         }
@@ -95,7 +91,7 @@ namespace UnityEngine {
         }
 
         /// <summary>
-        /// Sends Awake to the new behaviour, as the engine does.
+        /// Sends Awake, as the engine does.
         /// </summary>
         public T AddComponent<T>() where T : MonoBehaviour, new() {
             T behaviour = new T { gameObject = this };
@@ -109,7 +105,7 @@ namespace UnityEngine {
         }
 
         /// <summary>
-        /// Calls the method of that name, private or public, if the behaviour has one.
+        /// Calls the named method, private or public, if there is one.
         /// </summary>
         static void Send(MonoBehaviour b, string methodName, object value) {
             MethodInfo m = b.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
