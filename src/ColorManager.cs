@@ -25,15 +25,15 @@ public class ColorManager : MonoBehaviour {
     /// Static, so the first instance is still referenced after a scene change and later copies can
     /// detect it.
     /// </summary>
-    static ColorManager objec = null;
+    static ColorManager instance = null;
 
     void Awake() {
 
-        if (objec == null) {
-            objec = this;
+        if (instance == null) {
+            instance = this;
             DontDestroyOnLoad(gameObject.transform);
         }
-        else if (this != objec) {
+        else if (this != instance) {
             // Each new scene's copy removes itself, so the colours are applied once per load.
             Destroy(gameObject);
         }
